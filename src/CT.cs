@@ -1,0 +1,22 @@
+/*
+ * The program's UI texts, read as BaseConfig<CT>.Current; each starts at its English default.
+ */
+namespace Obsalin
+{
+	public class CT
+	{
+		public string Options { get; set; } = "Options";
+		public string Filters { get; set; } = "Filters";
+		public string Login { get; set; } = "Login";
+		public string Username { get; set; } = "Username";
+		public string Password { get; set; } = "Password";
+		public string IsSaveOnlyHasPhone { get; set; } = "Save only ads that have a phone number";
+		public string Interval { get; set; } = "Interval";
+		public string GetDetail { get; set; } = "Get detail";
+		public string NextPage { get; set; } = "Next page";
+		public string Seconds { get; set; } = "seconds";
+		public string FilterBlockedUrls { get; set; } = "Blocked URLs, one per line";
+		public string ResetDefault { get; set; } = "Reset to default";
+		public string PhoneInitial { get; set; } = "phone initial";
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.Run(new FrmLocantoCoNzSetting(new AppSession("LocantoCoNz", "Locanto.co.nz", new AppSettings())));
+		}
+	}
+}
