@@ -43,6 +43,7 @@ namespace Obsalin.Tests
                 Assert.Equal("21", Get<UITextBox>(form, "FilterPhoneInitial").Text);
                 Assert.Equal(Texts.Options, Get<TabPage>(form, "TabOptions").Text);
                 Assert.Equal(Texts.Filters, Get<TabPage>(form, "TabFilters").Text);
+                Assert.Equal(Texts.GetList, Get<UILabel>(form, "LblIntervalList").Text);
                 Assert.Equal(Texts.NextPage, Get<UILabel>(form, "LblIntervalNextPage").Text);
                 Assert.Equal(Texts.ResetDefault, Get<UISymbolButton>(form, "BtnReset").Text);
                 Assert.Contains(form, App.TranslateForms);
