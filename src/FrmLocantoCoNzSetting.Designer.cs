@@ -58,7 +58,7 @@ namespace Obsalin
 
             ClientSize = new Size(640, 440);
             Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoCoNzSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
