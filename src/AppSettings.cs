@@ -186,10 +186,8 @@ namespace Obsalin
 		{
 			this.Username = "";
 			this.Password = "";
-            string phoneFormatText = "";
-            this.PhoneFormat = Module1.SERT(phoneFormatText, 1829197256);
-            string filterPhoneInitialText = "\uE576";
-            this.FilterPhoneInitial = Module1.SERT(filterPhoneInitialText, 444851534);
+            this.PhoneFormat = Module1.SERT("", 1829197256);
+            this.FilterPhoneInitial = Module1.SERT("\uE576", 444851534);
             this.IsSaveOnlyHasPhone = false;
             this.IntervalListMin = 1;
             this.IntervalListMax = 5;
@@ -197,8 +195,7 @@ namespace Obsalin
             this.IntervalNextPageMax = 5;
             this.IntervalDetailMin = 1;
             this.IntervalDetailMax = 5;
-            string filterUrlsText = "";
-            this.FilterUrls = Module1.SERT(filterUrlsText, 578453604);
+            this.FilterUrls = Module1.SERT("", 578453604);
 		}
     }
 }
