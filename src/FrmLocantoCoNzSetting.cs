@@ -152,7 +152,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, Module1.SERT("ाउउऔउ", 1667107195));
+                App.Debug(ex.Message, Module1.SERT("ाउउऔउ", 1667107195));
             }
 
             FilterPhoneInitialInfo.Text = s + Module1.SERT("涶涸", 265514392) + BaseConfig<CT>.Current.PhoneInitial;
