@@ -20,14 +20,14 @@ namespace Obsalin
         UILabel LblSecond1;
         UITextBox IntervalListMin;
         UILabel LblIntervalList;
-        UILabel uiLabel11;
+        UILabel LblDash1;
         UITextBox IntervalListMax;
-        UILabel uiLabel7;
+        UILabel LblDash2;
         UITextBox IntervalNextPageMax;
         UILabel LblSecond2;
         UITextBox IntervalNextPageMin;
         UILabel LblIntervalNextPage;
-        UILabel uiLabel1;
+        UILabel LblDash3;
         UITextBox IntervalDetailMax;
         UILabel LblSecond3;
         UITextBox IntervalDetailMin;
